@@ -34,10 +34,10 @@ namespace Lanvotia
                 // Drops the last 7 characters of the name. For example, a 20-character name keeps
                 // its first 13. A name shorter than 7 characters throws here.
                 string path = this.file.Substring(0, this.file.Length - 7);
-                string file = NotifyLib.LanvotiaTempFolder + @"\" + path;
-                NotifyLib.EncryptFile(file, path, this.path + @"\", this.password);
+                string file = NotifyLib.LanvotiaTempFolder + Path.DirectorySeparatorChar + path;
+                NotifyLib.EncryptFile(file, path, this.path + Path.DirectorySeparatorChar, this.password);
                 string str3 = NotifyLib.GenerateBackupFilePrefix();
-                string destFileName = NotifyLib.LanvotiaBackupFolder + @"\" + str3 + " " + path;
+                string destFileName = NotifyLib.LanvotiaBackupFolder + Path.DirectorySeparatorChar + str3 + " " + path;
                 // The backup copy is made before the temp file is deleted, so the temp file is
                 // removed only after a backup of it exists.
                 try

@@ -101,7 +101,7 @@ namespace Lanvotia
                     foreach (string watchfolder in watchfolders)
                     {
                         //Locked document seen in any watchfolder: Lookup folder ignore filename
-                        string watchfolderslash = watchfolder + @"\";
+                        string watchfolderslash = watchfolder + Path.DirectorySeparatorChar;
                         string watchpathtrim;
                         if (watchpath.Length > watchfolderslash.Length)
                         {
@@ -190,7 +190,7 @@ namespace Lanvotia
                     foreach (string watchfolder in watchfolders)
                     {
                         //Locked document seen in any watchfolder: Lookup folder ignore filename
-                        string watchfolderslash = watchfolder + @"\";
+                        string watchfolderslash = watchfolder + Path.DirectorySeparatorChar;
                         string watchpathtrim;
                         if (watchpath.Length > watchfolderslash.Length)
                         {
@@ -257,7 +257,7 @@ namespace Lanvotia
 
         private void LoadSettings()
         {
-            RegistryKey registryKey = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
+            RegistryKey registryKey = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run");
             if (registryKey.GetValue("Lanvotia") == null)
             {
                 AutoStartCheckBox.Checked = false;
@@ -317,16 +317,16 @@ namespace Lanvotia
                 {
                     string personalfolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
                     NotifyLib.CreateLanvoTiaFolders(personalfolder);
-                    LanvoTiaFolderTextBox.Text = personalfolder + "\\Lanvotia";
+                    LanvoTiaFolderTextBox.Text = personalfolder + Path.DirectorySeparatorChar + "Lanvotia";
                 }
 
                 NotifyLib.LanvotiaUser = LanvotiaUserAccount;
-                NotifyLib.LanvotiaTempFolder = LanvoTiaFolderTextBox.Text + "\\Temp";
-                NotifyLib.LanvotiaBackupFolder = LanvoTiaFolderTextBox.Text + "\\Backup";
+                NotifyLib.LanvotiaTempFolder = LanvoTiaFolderTextBox.Text + Path.DirectorySeparatorChar + "Temp";
+                NotifyLib.LanvotiaBackupFolder = LanvoTiaFolderTextBox.Text + Path.DirectorySeparatorChar + "Backup";
 
                 if (DropboxFolder != null)
                 {
-                    NotifyLib.WatchFolder0 = WatchFolder0 + "\\";
+                    NotifyLib.WatchFolder0 = WatchFolder0 + Path.DirectorySeparatorChar;
                     FileSystemWatcher.Path = DropboxFolder;
                     FileSystemWatcher.EnableRaisingEvents = true;
                 }
@@ -389,7 +389,7 @@ namespace Lanvotia
 
         private void SaveSettings()
         {
-            if (!NotifyLib.CheckInvalidStringChar(LanvoTiaUserAccountTextBox.Text))
+            if (NotifyLib.CheckInvalidStringChar(LanvoTiaUserAccountTextBox.Text))
             {
                 MessageBox.Show("Your name contains invalid characters. Please change!");
                 return;
@@ -410,13 +410,13 @@ namespace Lanvotia
             if (AutoStartCheckBox.Checked)
             {
                 //Set to start on next start up
-                RegistryKey registryKey = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
+                RegistryKey registryKey = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run");
                 registryKey.SetValue("Lanvotia", Application.ExecutablePath.ToString());
             }
             else
             {
                 //Remove for next start up
-                RegistryKey registryKey = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
+                RegistryKey registryKey = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run");
                 registryKey.DeleteValue("Lanvotia", false);
             }
 
@@ -444,19 +444,19 @@ namespace Lanvotia
 
                     NotifyLib.LanvotiaUser = LanvoTiaUserAccountTextBox.Text;
 
-                    NotifyLib.LanvotiaTempFolder = LanvoTiaFolderTextBox.Text + "\\Temp";
-                    NotifyLib.LanvotiaBackupFolder = LanvoTiaFolderTextBox.Text + "\\Backup";
+                    NotifyLib.LanvotiaTempFolder = LanvoTiaFolderTextBox.Text + Path.DirectorySeparatorChar + "Temp";
+                    NotifyLib.LanvotiaBackupFolder = LanvoTiaFolderTextBox.Text + Path.DirectorySeparatorChar + "Backup";
 
                     if (!Directory.Exists(NotifyLib.LanvotiaTempFolder))
                     {
                         string personalfolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
                         NotifyLib.CreateLanvoTiaFolders(personalfolder);
-                        LanvoTiaFolderTextBox.Text = personalfolder + "\\Lanvotia";
+                        LanvoTiaFolderTextBox.Text = personalfolder + Path.DirectorySeparatorChar + "Lanvotia";
                     }
                     
                     if (DropboxFolderTextBox.Text != null)
                     {
-                        NotifyLib.WatchFolder0 = WatchFolderTextBox.Text + "\\";
+                        NotifyLib.WatchFolder0 = WatchFolderTextBox.Text + Path.DirectorySeparatorChar;
                         FileSystemWatcher.Path = DropboxFolderTextBox.Text;
                         FileSystemWatcher.EnableRaisingEvents = true;
                     }
@@ -759,7 +759,7 @@ namespace Lanvotia
             string personalfolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             string lanvotiafolder = NotifyLib.SelectFolderDialog(personalfolder,"Select where you want to place your Lanvotia folder");
             NotifyLib.CreateLanvoTiaFolders(lanvotiafolder);
-            LanvoTiaFolderTextBox.Text = lanvotiafolder + @"\Lanvotia";
+            LanvoTiaFolderTextBox.Text = lanvotiafolder + Path.DirectorySeparatorChar + "Lanvotia";
         }
 
         private void PropertiesToolStripMenuItem2_Click(object sender, EventArgs e)
@@ -784,7 +784,7 @@ namespace Lanvotia
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
                 //Select the folder to place the encrypted files in
-                string watchfolder = NotifyLib.OpenFolderDialog(DropboxFolderTextBox.Text, false) + @"\";
+                string watchfolder = NotifyLib.OpenFolderDialog(DropboxFolderTextBox.Text, false) + Path.DirectorySeparatorChar;
 
                 //ENTER ENCRYPTION PASSWORD
 
@@ -813,7 +813,7 @@ namespace Lanvotia
                         //Backup file to backup folder
                         try
                         {
-                            string destinationFile = LanvoTiaFolderTextBox.Text + "\\Backup\\" + backupFilePrefix + " " + filename; 
+                            string destinationFile = LanvoTiaFolderTextBox.Text + Path.DirectorySeparatorChar + "Backup" + Path.DirectorySeparatorChar + backupFilePrefix + " " + filename; 
                             System.IO.File.Copy(file, destinationFile);
                             
                                 //Encrypt and move to watchfolder
@@ -899,7 +899,7 @@ namespace Lanvotia
             }
 
             string checkouttemppath = CheckedOutListBox.SelectedItem.ToString();
-            string checkoutfile = NotifyLib.LanvotiaTempFolder + "\\" + checkouttemppath;
+            string checkoutfile = NotifyLib.LanvotiaTempFolder + Path.DirectorySeparatorChar + checkouttemppath;
             string sourceFile = "";
             string password = "";
             foreach (FileLink filelink in NotifyLib.FileLinks)

@@ -392,7 +392,7 @@ namespace Lanvotia
 		
 		public static string GetPathFromFullPath(string Fullpath)
 		{
-			int posOfBackslash = Fullpath.LastIndexOf("\\");
+			int posOfBackslash = Fullpath.LastIndexOf(Path.DirectorySeparatorChar);
 			int stringLengthFull = Fullpath.Length;
 	
 			if (posOfBackslash > 0)
@@ -410,18 +410,18 @@ namespace Lanvotia
 			if (LanvotiaRootFolderPath != null)
 			{
 				string LanvoTiaFolder = LanvotiaRootFolderPath;
-				string LanvotiaFolderPath = LanvoTiaFolder + @"\Lanvotia";
-				if(!System.IO.Directory.Exists(LanvoTiaFolder + @"\Lanvotia"))
+				string LanvotiaFolderPath = LanvoTiaFolder + Path.DirectorySeparatorChar + "Lanvotia";
+				if(!System.IO.Directory.Exists(LanvoTiaFolder + Path.DirectorySeparatorChar + "Lanvotia"))
 				{
 					string LanvotiaRoot = System.IO.Path.Combine(LanvoTiaFolder, "Lanvotia");	
 					System.IO.Directory.CreateDirectory(LanvotiaRoot);
 				}
-				if(!System.IO.Directory.Exists(LanvotiaFolderPath + @"Lanvotia\Temp"))
+				if(!System.IO.Directory.Exists(LanvotiaFolderPath + "Lanvotia" + Path.DirectorySeparatorChar + "Temp"))
 				{
 					string LanvotiaTemp = System.IO.Path.Combine(LanvotiaFolderPath, "Temp");
 					System.IO.Directory.CreateDirectory(LanvotiaTemp);
 				}
-				if(!System.IO.Directory.Exists(LanvotiaFolderPath + @"\Backup"))
+				if(!System.IO.Directory.Exists(LanvotiaFolderPath + Path.DirectorySeparatorChar + "Backup"))
 				{
 					string LanvotiaBackup = System.IO.Path.Combine(LanvotiaFolderPath, "Backup");
 					System.IO.Directory.CreateDirectory(LanvotiaBackup);
@@ -539,7 +539,7 @@ namespace Lanvotia
 		        	{
 			        	e.Extract(TargetFolder, ExtractExistingFileAction.OverwriteSilently);
 					    string FileName = e.FileName;
-					    File.Move(TargetFolder + @"\" + FileName, TargetFolder + @"\" + UnencryptedFileName);    
+					    File.Move(TargetFolder + Path.DirectorySeparatorChar + FileName, TargetFolder + Path.DirectorySeparatorChar + UnencryptedFileName);    
 			        }
 					catch (BadPasswordException)
 					{
@@ -653,7 +653,7 @@ namespace Lanvotia
 				return;
 			}
 	
-			string TargetFullPath = TargetPathFull + @"\" + GetDecryptedFileName(SourcePathFull);
+			string TargetFullPath = TargetPathFull + Path.DirectorySeparatorChar + GetDecryptedFileName(SourcePathFull);
 	
 			NotifyLib.DecryptFile(SourcePathFull, TargetFullPath, Password);
 		}
