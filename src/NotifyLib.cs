@@ -286,7 +286,7 @@ namespace Lanvotia
 		public static bool ConnectionAvailable(int Timeout)
 		{
 			//Adress to a server which should be be available
-			string ServerAdress = "http://www.google.com";
+			string ServerAdress = System.Configuration.ConfigurationManager.AppSettings["ConnectionTestAddress"];
 			try
 			{
 				
@@ -311,7 +311,7 @@ namespace Lanvotia
 		{
 			//Adress to a server which should be be available
 
-			string ServerAdress = "http://www.vendor.example/LanvotiaWebService/Subscription.asmx";
+			string ServerAdress = System.Configuration.ConfigurationManager.AppSettings["SubscriptionWebService"];
 
 			try
 			{
