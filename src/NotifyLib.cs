@@ -7,6 +7,7 @@ using Microsoft.VisualBasic;
 using System.Diagnostics;
 using Ionic.Zip;
 using System.Collections.Generic;
+using System.Configuration;
 
 namespace Lanvotia
 {
@@ -286,7 +287,7 @@ namespace Lanvotia
 		public static bool ConnectionAvailable(int Timeout)
 		{
 			//Adress to a server which should be be available
-			string ServerAdress = System.Configuration.ConfigurationManager.AppSettings["ConnectionTestAddress"];
+			string ServerAdress = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings["ConnectionTestAddress"].Value;
 			try
 			{
 				
@@ -311,7 +312,7 @@ namespace Lanvotia
 		{
 			//Adress to a server which should be be available
 
-			string ServerAdress = System.Configuration.ConfigurationManager.AppSettings["SubscriptionWebService"];
+			string ServerAdress = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings["SubscriptionWebService"].Value;
 
 			try
 			{

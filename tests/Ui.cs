@@ -169,7 +169,7 @@ namespace Lanvotia.Tests
 
         public StandIn()
         {
-            string exe = Path.Combine(Path.GetDirectoryName(typeof(StandIn).Assembly.Location), "SubscriptionStandIn.exe");
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SubscriptionStandIn.exe");
             process = Process.Start(new ProcessStartInfo(exe, "18791") { UseShellExecute = false, RedirectStandardOutput = true });
             Assert.True(Ui.WaitFor(Answers), "the stand-in does not answer");
         }

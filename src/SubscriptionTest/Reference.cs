@@ -17,7 +17,9 @@ namespace Lanvotia.SubscriptionTest {
     public partial class Subscription : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         public Subscription() {
-            this.Url = ConfigurationManager.AppSettings["SubscriptionWebService"];
+            // The settings are read from the file itself: under Mono, System.Web.Services puts the
+            // web configuration in place of ConfigurationManager.AppSettings.
+            this.Url = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings["SubscriptionWebService"].Value;
         }
         
         [SoapDocumentMethodAttribute("http://tempuri.org/CheckSubscription", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
