@@ -157,10 +157,6 @@ namespace Lanvotia
 				{
 					temp = true;
 				}
-				else
-				{
-					temp = false;
-				}
 			}
 			return temp;
 		}
@@ -250,7 +246,7 @@ namespace Lanvotia
 					string filename = Path.GetFileName(fullfilePath);
 					string filenameLess = Right(filename, lengthOfLockFileName);
 
-					if(filenameLess == lockFileName)
+					if((filenameLess == lockFileName) && (filename != Path.GetFileName(fullpath)))
 					{
 						string FileName = filename;
 						return(FileName);

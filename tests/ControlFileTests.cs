@@ -31,5 +31,17 @@ namespace Lanvotia.Tests
             NotifyLib.Checkin(folder, "report.docx", "anna", me, "12/13/2026 1:30:00 PM");
             Assert.Empty(FileHelper.ReadControlFile(folder));
         }
+
+        [Fact]
+        public void EachOfTwoDocumentsCheckedOutInOneFolderIsCheckedOutByMe()
+        {
+            Setup setup = new Setup();
+            NotifyLib.LanvotiaUser = "anna";
+            NotifyLib.Checkout(setup.Watch, "a.docx", "anna", NotifyLib.ComputerName, "12/13/2026 1:28:00 PM");
+            NotifyLib.Checkout(setup.Watch, "b.docx", "anna", NotifyLib.ComputerName, "12/13/2026 1:29:00 PM");
+
+            Assert.True(NotifyLib.CheckFileCheckedOutByMe(setup.Watch, "a.docx"));
+            Assert.True(NotifyLib.CheckFileCheckedOutByMe(setup.Watch, "b.docx"));
+        }
     }
 }
