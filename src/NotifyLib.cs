@@ -121,6 +121,7 @@ namespace Lanvotia
 			backupDateStamp = backupDateStamp + "_" + DateTime.Now.ToLongTimeString();
 			string backupFileDateStamp = backupDateStamp.Replace("-","_");
 			backupFileDateStamp = backupFileDateStamp.Replace(":", "_");
+			backupFileDateStamp = backupFileDateStamp.Replace("/", "_");
 			return backupFileDateStamp;
 		}
 

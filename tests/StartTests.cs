@@ -9,17 +9,26 @@ namespace Lanvotia.Tests
 {
     public class StartTests
     {
+        /// <summary>
+        /// Starts the program as Lanvotia.exe with args, and once the configured window has loaded
+        /// and hidden itself, hands it to loaded and exits; after 15 seconds it exits anyway.
+        /// </summary>
         static void Start(string[] args, Action<LanvotiaForm> loaded)
         {
+            DateTime until = DateTime.Now.AddSeconds(15);
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
             timer.Interval = 100;
             timer.Tick += delegate
             {
                 LanvotiaForm form = Ui.Find<LanvotiaForm>();
-                if (form != null)
+                if (form != null && form.IsHandleCreated && !form.Visible)
                 {
                     timer.Stop();
                     loaded(form);
+                    Application.Exit();
+                }
+                else if (DateTime.Now > until)
+                {
                     Application.Exit();
                 }
             };
@@ -34,7 +43,7 @@ namespace Lanvotia.Tests
             Setup setup = new Setup().Saved("anna");
             Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run").SetValue("Lanvotia", "Lanvotia.exe");
             string dropbox = null, watch = null, lanvotiaFolder = null, log = null;
-            bool autoStart = false, visible = true;
+            bool autoStart = false;
 
             Start(new string[0], form =>
             {
@@ -43,7 +52,6 @@ namespace Lanvotia.Tests
                 lanvotiaFolder = Ui.Get<TextBox>(form, "LanvoTiaFolderTextBox").Text;
                 autoStart = Ui.Get<CheckBox>(form, "AutoStartCheckBox").Checked;
                 log = (string)Ui.Get<ListBox>(form, "EventLogListBox").Items[0];
-                visible = form.Visible;
                 Ui.Get<FileSystemWatcher>(form, "FileSystemWatcher").EnableRaisingEvents = false;
             });
 
@@ -52,10 +60,23 @@ namespace Lanvotia.Tests
             Assert.Equal(setup.LanvotiaFolder, lanvotiaFolder);
             Assert.True(autoStart);
             Assert.EndsWith("Lanvotia started", log);
-            Assert.False(visible);
             Assert.Equal("anna", NotifyLib.LanvotiaUser);
             Assert.Equal(setup.Watch + Path.DirectorySeparatorChar, NotifyLib.WatchFolder0);
             Assert.Equal(setup.Temp, NotifyLib.LanvotiaTempFolder);
+        }
+
+        [Fact]
+        public void StartedWithANotifyFileAndNoSubscriptionItOffersToDecryptACopy()
+        {
+            Setup setup = new Setup().Saved("anna");
+            string document = Path.Combine(setup.Root, "notes.txt");
+            File.WriteAllText(document, "notes");
+            NotifyLib.EncryptFile(document, "notes.txt", setup.Watch + Path.DirectorySeparatorChar, "secret");
+
+            List<string> seen = Ui.Run(() => Start(new[] { Path.Combine(setup.Watch, "notes.txt.notify") }, form =>
+                Ui.Get<FileSystemWatcher>(form, "FileSystemWatcher").EnableRaisingEvents = false));
+
+            Assert.Equal(new[] { "This file is encrypted. You have no valid subscription, but you can open this file without checking it out.", "Lanvotia - Enter password" }, seen);
         }
     }
 }

@@ -76,15 +76,21 @@ namespace Lanvotia.Tests
             return seen;
         }
 
-        /// <summary>Handles the queued messages until done holds, for 15 seconds at most.</summary>
+        /// <summary>
+        /// Handles the queued messages until done holds, for 15 seconds at most, answering the
+        /// dialogs that open meanwhile.
+        /// </summary>
         public static bool WaitFor(Func<bool> done)
         {
             DateTime until = DateTime.Now.AddSeconds(15);
-            while (!done() && DateTime.Now < until)
+            Run(delegate
             {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
+                while (!done() && DateTime.Now < until)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
+            });
             return done();
         }
 
