@@ -60,5 +60,33 @@ namespace Lanvotia.Tests
                 Assert.Equal(before, Records(setup));
             }
         }
+
+        [Fact]
+        public void WithASubscriptionALockFileInASavedMonitoredFolderChecksTheDocumentOut()
+        {
+            Setup setup = new Setup().Saved("anna");
+            string monitored = Path.Combine(setup.Dropbox, "Projects");
+            Directory.CreateDirectory(monitored);
+            string controlFile = Path.Combine(monitored, "Lanvotia.control");
+            using (new StandIn())
+            {
+                LanvotiaForm form = Ui.Open();
+                // Behind the subscription check: what a valid subscription sets
+                Ui.Get<CheckBox>(form, "SubscriptionCheckBox").Checked = true;
+                NotifyLib.Subscription = true;
+                LanvotiaForm.watchfolders.Add(monitored);
+                Ui.Run(() => Ui.Click(form, "SaveButton_Click"));
+                Ui.Close(form);
+
+                form = Ui.Open();
+                Assert.Equal(new[] { monitored }, LanvotiaForm.watchfolders);
+                Ui.Get<CheckBox>(form, "SubscriptionCheckBox").Checked = true;
+                File.WriteAllText(Path.Combine(monitored, "plan.docx"), "plan");
+                File.WriteAllText(Path.Combine(monitored, "~$plan.docx"), "anna");
+                Assert.True(Ui.WaitFor(() => File.Exists(controlFile)));
+                Ui.Close(form);
+            }
+            Assert.StartsWith("plan.docx/checkedout/anna/", File.ReadAllLines(controlFile).Single());
+        }
     }
 }
