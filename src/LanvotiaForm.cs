@@ -678,6 +678,7 @@ namespace Lanvotia
             {
                 watchfolders.RemoveAt(selectedIndex);
             }
+            ((CurrencyManager)BindingContext[watchfolders]).Refresh();
             FolderListBox.DataSource = null;
             FolderListBox.DataSource = watchfolders;
         }
