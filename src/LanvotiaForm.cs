@@ -51,7 +51,11 @@ namespace Lanvotia
                 Show();
             }
             else
+            {
+                //Take the icon out of the tray before the message loop ends
+                LanvotiaNotifyIcon.Visible = false;
                 Application.Exit();            
+            }
         }
 
         private void AddButton_Click(object sender, EventArgs e)

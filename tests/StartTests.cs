@@ -38,6 +38,20 @@ namespace Lanvotia.Tests
         }
 
         [Fact]
+        public void ExitFromTheTrayMenuTakesItsIconAway()
+        {
+            new Setup().Saved("anna");
+            NotifyIcon icon = null;
+            Start(new string[0], form =>
+            {
+                icon = Ui.Get<NotifyIcon>(form, "LanvotiaNotifyIcon");
+                Ui.Get<FileSystemWatcher>(form, "FileSystemWatcher").EnableRaisingEvents = false;
+                Ui.Click(form, "ExittoolStripMenuItem_Click");
+            });
+            Assert.False(icon.Visible);
+        }
+
+        [Fact]
         public void StartLoadsTheSavedSettings()
         {
             Setup setup = new Setup().Saved("anna");
