@@ -47,8 +47,16 @@ namespace Lanvotia
                 catch (Exception exception)
                 {
                     MessageBox.Show(exception.Message);
-                    // Returning here leaves ready false, so the timer never closes the form, and
-                    // it has no control box.
+                    this.label1.Text = "The file has not been checked-in";
+                    this.ready = true;
+                    return;
+                }
+                // Without a connection the file is not checked in: the Temp copy and its link stay,
+                // so that it can be checked in later from the Encryption tab.
+                if (!NotifyLib.ConnectionAvailable(Convert.ToInt32(NotifyLib.InternetTimeOut)))
+                {
+                    this.label1.Text = "The file has not been checked-in";
+                    this.ready = true;
                     return;
                 }
                 try
@@ -60,13 +68,8 @@ namespace Lanvotia
                     // A failed delete is only reported, and the check-in still goes ahead.
                     MessageBox.Show(exception2.Message);
                 }
-                // Without a connection the file is neither checked in nor logged, but it is still
-                // removed from the link list and the form still closes.
-                if (NotifyLib.ConnectionAvailable(Convert.ToInt32(NotifyLib.InternetTimeOut)))
-                {
-                    NotifyLib.Checkin(this.path, this.file, NotifyLib.LanvotiaUser, NotifyLib.ComputerName, DateTime.UtcNow.ToString());
-                    NotifyLib.WriteToLogFile(this.path, this.file, "checked in");
-                }
+                NotifyLib.Checkin(this.path, this.file, NotifyLib.LanvotiaUser, NotifyLib.ComputerName, DateTime.UtcNow.ToString());
+                NotifyLib.WriteToLogFile(this.path, this.file, "checked in");
                 NotifyLib.FileLinkListRemove(file);
                 this.ready = true;
             }

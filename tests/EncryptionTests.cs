@@ -69,7 +69,7 @@ namespace Lanvotia.Tests
                         Ui.Click(form, "CheckInButton_Click");
                     }
                 });
-                Assert.True(Ui.WaitFor(() => NotifyLib.FileLinks.Count == 0));
+                Assert.True(Ui.WaitFor(() => NotifyLib.FileLinks.Count == 0 && Ui.Find<CheckInForm>() == null));
                 Ui.Close(form);
             }
             Assert.False(File.Exists(temp));
@@ -79,6 +79,49 @@ namespace Lanvotia.Tests
             File.Delete(decrypted);
             NotifyLib.DecryptFile(notify, decrypted, "secret");
             Assert.Equal("edited", File.ReadAllText(decrypted));
+        }
+
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void ACheckInThatCannotBeMadeLeavesTheFileCheckedOutAndClosesItsForm(bool offline)
+        {
+            Setup setup = new Setup().Saved("anna");
+            string document = Path.Combine(setup.Root, "notes.txt");
+            File.WriteAllText(document, "first");
+            NotifyLib.EncryptFile(document, "notes.txt", setup.Watch + Path.DirectorySeparatorChar, "secret");
+            string temp = Path.Combine(setup.Temp, "notes.txt");
+            LanvotiaForm form;
+            using (new StandIn())
+            {
+                form = Ui.Open();
+                Ui.Get<CheckBox>(form, "SubscriptionCheckBox").Checked = true;
+                NotifyLib.Subscription = true;
+                Ui.Run(() => Ui.Click(form, "SaveButton_Click"));
+                Ui.Run(() => NotifyLib.CheckOutEncryptedFile(Path.Combine(setup.Watch, "notes.txt.notify")), "secret");
+            }
+            if (!offline)
+            {
+                Directory.Delete(setup.Backup);
+            }
+            string label;
+            using (offline ? null : new StandIn())
+            {
+                Ui.Run(delegate
+                {
+                    Ui.Click(form, "UpdateButton_Click");
+                    Ui.Get<ListBox>(form, "CheckedOutListBox").SelectedIndex = 0;
+                    Ui.Click(form, "CheckInButton_Click");
+                });
+                label = Ui.Get<Label>(Ui.Find<CheckInForm>(), "label1").Text;
+                Assert.True(Ui.WaitFor(() => Ui.Find<CheckInForm>() == null));
+            }
+            Ui.Close(form);
+
+            Assert.Equal("The file has not been checked-in", label);
+            Assert.True(File.Exists(temp));
+            Assert.Equal(temp, NotifyLib.FileLinks.Single().TempFilePath);
+            Assert.StartsWith("notes.txt.notify/checkedout/anna/", File.ReadAllLines(setup.ControlFile).Single());
         }
 
         [Fact]
