@@ -270,11 +270,12 @@ namespace Lanvotia
             {
                 AutoStartCheckBox.Checked = true;
             }
+            registryKey.Close();
             
-            RegistryKey lanvotiaRegKey = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Lanvotia\Settings");
             
             try
             {
+                RegistryKey lanvotiaRegKey = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Lanvotia\Settings", RegistryKeyPermissionCheck.ReadSubTree);
                 string LanvotiaUserAccount = (string)lanvotiaRegKey.GetValue("LanvotiaUserAccount");
                 string DropboxFolder = (string)lanvotiaRegKey.GetValue("DropboxFolder");
                 string WatchFolder0 = (string)lanvotiaRegKey.GetValue("WatchFolder0");
@@ -283,6 +284,7 @@ namespace Lanvotia
                 string ProfileID = (string)lanvotiaRegKey.GetValue("ProfileID");
                 string InternetTimeOut = (string)lanvotiaRegKey.GetValue("InternetTimeOut");
                 string LanvoTiaFolder = (string)lanvotiaRegKey.GetValue("LanvoTiaFolder");
+                lanvotiaRegKey.Close();
 
                 ComputerNameLabel.Text = "(Not your computer name: " + NotifyLib.ComputerName + ")";
 
@@ -364,9 +366,9 @@ namespace Lanvotia
             }
             
             //Add value from stored settings
-            RegistryKey WatchListRegKey = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Lanvotia\Folders");
             try
             {
+                RegistryKey WatchListRegKey = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Lanvotia\Folders", RegistryKeyPermissionCheck.ReadSubTree);
                 int count = WatchListRegKey.ValueCount;
 
                 for (int i = 0; i < count; i++)
@@ -377,6 +379,7 @@ namespace Lanvotia
                         watchfolders.Add(watchFolder);
                     }
                 }
+                WatchListRegKey.Close();
             }
 
             catch (Exception ee)
@@ -416,12 +419,14 @@ namespace Lanvotia
                 //Set to start on next start up
                 RegistryKey registryKey = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run");
                 registryKey.SetValue("Lanvotia", Application.ExecutablePath.ToString());
+                registryKey.Close();
             }
             else
             {
                 //Remove for next start up
                 RegistryKey registryKey = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run");
                 registryKey.DeleteValue("Lanvotia", false);
+                registryKey.Close();
             }
 
 
@@ -456,6 +461,9 @@ namespace Lanvotia
                         string personalfolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
                         NotifyLib.CreateLanvoTiaFolders(personalfolder);
                         LanvoTiaFolderTextBox.Text = personalfolder + Path.DirectorySeparatorChar + "Lanvotia";
+                        NotifyLib.LanvotiaTempFolder = LanvoTiaFolderTextBox.Text + Path.DirectorySeparatorChar + "Temp";
+                        NotifyLib.LanvotiaBackupFolder = LanvoTiaFolderTextBox.Text + Path.DirectorySeparatorChar + "Backup";
+                        lanvotiaRegKey.SetValue("LanvoTiaFolder", LanvoTiaFolderTextBox.Text);
                     }
                     
                     if (DropboxFolderTextBox.Text != null)
@@ -879,7 +887,10 @@ namespace Lanvotia
                 }
 
 
-                NotifyLib.CheckInEncryptedFile(sourceFilePath,password);
+                if (sourceFilePath != "")
+                {
+                    NotifyLib.CheckInEncryptedFile(sourceFilePath,password);
+                }
 
             }
 

@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
@@ -35,6 +37,21 @@ namespace Lanvotia.Tests
             Ui.Close(form);
             Assert.Equal(new[] { "Your name contains invalid characters. Please change!" }, seen);
             Assert.Equal("anna", Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Lanvotia\Settings").GetValue("LanvotiaUserAccount"));
+        }
+
+        [Fact]
+        public void SavingWhenTheLanvotiaFolderIsGoneMovesItToThePersonalFolder()
+        {
+            Setup setup = new Setup().Saved("anna");
+            Directory.Delete(setup.LanvotiaFolder, true);
+            LanvotiaForm form = Ui.Open();
+            List<string> seen = Ui.Run(() => Ui.Click(form, "SaveButton_Click"));
+            Ui.Close(form);
+
+            string moved = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Lanvotia");
+            Assert.Equal(new[] { "Account information saved" }, seen);
+            Assert.Equal(moved, Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Lanvotia\Settings").GetValue("LanvoTiaFolder"));
+            Assert.Equal(Path.Combine(moved, "Backup"), NotifyLib.LanvotiaBackupFolder);
         }
     }
 }
