@@ -122,6 +122,7 @@ namespace Lanvotia
 			string backupFileDateStamp = backupDateStamp.Replace("-","_");
 			backupFileDateStamp = backupFileDateStamp.Replace(":", "_");
 			backupFileDateStamp = backupFileDateStamp.Replace("/", "_");
+			backupFileDateStamp = backupFileDateStamp.Replace(" ", "_");
 			return backupFileDateStamp;
 		}
 
@@ -431,13 +432,15 @@ namespace Lanvotia
 		{
 			string CompleteFilename = FileName + ".notify";
 			
-			ZipFile zip = new ZipFile();
-			zip.CompressionLevel = Ionic.Zlib.CompressionLevel.Level9;
-			zip.Password = Password;
-			zip.Encryption = EncryptionAlgorithm.WinZipAes256;
-			zip.AddFile(SourcePathFull, "");
-			
-			zip.Save(TargetPath + CompleteFilename);		
+			using (ZipFile zip = new ZipFile())
+			{
+				zip.CompressionLevel = Ionic.Zlib.CompressionLevel.Level9;
+				zip.Password = Password;
+				zip.Encryption = EncryptionAlgorithm.WinZipAes256;
+				zip.AddFile(SourcePathFull, "");
+				
+				zip.Save(TargetPath + CompleteFilename);		
+			}
 		
 		}
 

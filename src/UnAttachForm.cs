@@ -49,6 +49,7 @@ namespace Lanvotia
             // it.
             List<string> list = new List<string>(subscription.GetComputers(this.profileID, NotifyLib.ComputerName).Length);
             list.AddRange(subscription.GetComputers(this.profileID, NotifyLib.ComputerName));
+            list.Sort();
             return list;
         }
 
@@ -65,7 +66,7 @@ namespace Lanvotia
             this.AttachedComputerListBox.Name = "AttachedComputerListBox";
             this.AttachedComputerListBox.ScrollAlwaysVisible = true;
             this.AttachedComputerListBox.Size = new Size(0x173, 0xfb);
-            this.AttachedComputerListBox.Sorted = true;
+            this.AttachedComputerListBox.Sorted = false;
             this.AttachedComputerListBox.TabIndex = 1;
             this.UnattachButton.Location = new Point(230, 0x149);
             this.UnattachButton.Name = "UnattachButton";
@@ -118,6 +119,7 @@ namespace Lanvotia
             string computer = this.AttachedComputerListBox.SelectedItem.ToString();
             Subscription subscription = new Subscription();
             string str2 = subscription.UnAttachComputer(this.profileID, computer);
+            this.MessageTextBox.Text = str2;
             // Clearing DataSource first makes the list box rebind to the new list fetched after
             // the removal.
             this.AttachedComputerListBox.DataSource = null;
