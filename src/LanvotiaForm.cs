@@ -319,7 +319,7 @@ namespace Lanvotia
                     NotifyLib.InternetTimeOut = InternetTimeOutTextBox.Text;                    
                 }
 
-                if (LanvoTiaFolderTextBox.Text == null || LanvoTiaFolderTextBox.Text == "")
+                if (LanvoTiaFolderTextBox.Text == null || LanvoTiaFolderTextBox.Text == "" || !Directory.Exists(LanvoTiaFolderTextBox.Text + Path.DirectorySeparatorChar + "Temp"))
                 {
                     string personalfolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
                     NotifyLib.CreateLanvoTiaFolders(personalfolder);

@@ -43,8 +43,8 @@ namespace Lanvotia.Tests
         public void SavingWhenTheLanvotiaFolderIsGoneMovesItToThePersonalFolder()
         {
             Setup setup = new Setup().Saved("anna");
-            Directory.Delete(setup.LanvotiaFolder, true);
             LanvotiaForm form = Ui.Open();
+            Directory.Delete(setup.LanvotiaFolder, true);
             List<string> seen = Ui.Run(() => Ui.Click(form, "SaveButton_Click"));
             Ui.Close(form);
 
