@@ -33,16 +33,16 @@ namespace Lanvotia
             {
                 // Drops the last 7 characters of the name. For example, a 20-character name keeps
                 // its first 13. A name shorter than 7 characters throws here.
-                string path = this.file.Substring(0, this.file.Length - 7);
-                string file = NotifyLib.LanvotiaTempFolder + Path.DirectorySeparatorChar + path;
-                NotifyLib.EncryptFile(file, path, this.path + Path.DirectorySeparatorChar, this.password);
-                string str3 = NotifyLib.GenerateBackupFilePrefix();
-                string destFileName = NotifyLib.LanvotiaBackupFolder + Path.DirectorySeparatorChar + str3 + " " + path;
+                string fileName = this.file.Substring(0, this.file.Length - 7);
+                string tempFile = NotifyLib.LanvotiaTempFolder + Path.DirectorySeparatorChar + fileName;
+                NotifyLib.EncryptFile(tempFile, fileName, this.path + Path.DirectorySeparatorChar, this.password);
+                string backupFilePrefix = NotifyLib.GenerateBackupFilePrefix();
+                string destFileName = NotifyLib.LanvotiaBackupFolder + Path.DirectorySeparatorChar + backupFilePrefix + " " + fileName;
                 // The backup copy is made before the temp file is deleted, so the temp file is
                 // removed only after a backup of it exists.
                 try
                 {
-                    File.Copy(file, destFileName);
+                    File.Copy(tempFile, destFileName);
                 }
                 catch (Exception exception)
                 {
@@ -61,16 +61,16 @@ namespace Lanvotia
                 }
                 try
                 {
-                    File.Delete(file);
+                    File.Delete(tempFile);
                 }
-                catch (Exception exception2)
+                catch (Exception exception)
                 {
                     // A failed delete is only reported, and the check-in still goes ahead.
-                    MessageBox.Show(exception2.Message);
+                    MessageBox.Show(exception.Message);
                 }
                 NotifyLib.Checkin(this.path, this.file, NotifyLib.LanvotiaUser, NotifyLib.ComputerName, DateTime.UtcNow.ToString());
                 NotifyLib.WriteToLogFile(this.path, this.file, "checked in");
-                NotifyLib.FileLinkListRemove(file);
+                NotifyLib.FileLinkListRemove(tempFile);
                 this.ready = true;
             }
             else

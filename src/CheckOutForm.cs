@@ -43,18 +43,18 @@ namespace Lanvotia
                     password = form.FilePassword;
                 }
                 string source = this.path + Path.DirectorySeparatorChar + this.file;
-                string temp = NotifyLib.LanvotiaTempFolder + Path.DirectorySeparatorChar + NotifyLib.GetDecryptedFileName(this.file);
-                NotifyLib.DecryptFile(source, temp, password);
-                if (!File.Exists(temp))
+                string tempFile = NotifyLib.LanvotiaTempFolder + Path.DirectorySeparatorChar + NotifyLib.GetDecryptedFileName(this.file);
+                NotifyLib.DecryptFile(source, tempFile, password);
+                if (!File.Exists(tempFile))
                 {
                     this.label1.Text = "The file has not been checked-out";
                     this.ready = true;
                     return;
                 }
-                NotifyLib.FileLinkListAdd(source, temp, password);
+                NotifyLib.FileLinkListAdd(source, tempFile, password);
                 NotifyLib.Checkout(this.path, this.file, NotifyLib.LanvotiaUser, NotifyLib.ComputerName, DateTime.UtcNow.ToString());
                 NotifyLib.WriteToLogFile(this.path, this.file, "checked out");
-                NotifyLib.OpenDecryptedFile(temp);
+                NotifyLib.OpenDecryptedFile(tempFile);
             }
             else
             {

@@ -118,8 +118,8 @@ namespace Lanvotia
             }
             string computer = this.AttachedComputerListBox.SelectedItem.ToString();
             Subscription subscription = new Subscription();
-            string str2 = subscription.UnAttachComputer(this.profileID, computer);
-            this.MessageTextBox.Text = str2;
+            string result = subscription.UnAttachComputer(this.profileID, computer);
+            this.MessageTextBox.Text = result;
             // Clearing DataSource first makes the list box rebind to the new list fetched after
             // the removal.
             this.AttachedComputerListBox.DataSource = null;
