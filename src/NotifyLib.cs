@@ -150,17 +150,17 @@ namespace Lanvotia
 
 		public static bool CheckFileCheckedOutByMe(string folder, string filename)
 		{
-			bool temp = false;
+			bool checkedOutByMe = false;
 			ArrayList arrFileState = FileHelper.ReadControlFile(folder);
 			foreach (string[] item in arrFileState)
 			{
 				if((item[0] == filename) && (item[1] == "checkedout") &&
 				   (item[2] == lanvotiaUser) && (item[3] == computerName))
 				{
-					temp = true;
+					checkedOutByMe = true;
 				}
 			}
-			return temp;
+			return checkedOutByMe;
 		}
 
 		public static string Checkout(string folder, string filename, string username, string computername, string datetimestamp)
@@ -250,8 +250,7 @@ namespace Lanvotia
 
 					if((filenameLess == lockFileName) && (filename != Path.GetFileName(fullpath)))
 					{
-						string FileName = filename;
-						return(FileName);
+						return filename;
 					}
 			
 				}
@@ -266,7 +265,6 @@ namespace Lanvotia
 		public static string GetFilePathFromLockFile(string fullpath)
 		{
 			int posOfTilde = fullpath.LastIndexOf("~");
-			int stringLengthFull = fullpath.Length;
 			if (posOfTilde>0)
 			{
 				return fullpath.Substring(0, posOfTilde);
@@ -392,7 +390,6 @@ namespace Lanvotia
 		public static string GetPathFromFullPath(string Fullpath)
 		{
 			int posOfBackslash = Fullpath.LastIndexOf(Path.DirectorySeparatorChar);
-			int stringLengthFull = Fullpath.Length;
 	
 			if (posOfBackslash > 0)
 			{
@@ -448,7 +445,6 @@ namespace Lanvotia
 		{
 			string Folder = System.IO.Path.GetDirectoryName(FullPath);
 			string Filename = System.IO.Path.GetFileName(FullPath);
-			string TargetFullPath = FullPath;
 
 			if (Subscription == false)
 			{
@@ -462,7 +458,7 @@ namespace Lanvotia
 				System.Windows.Forms.MessageBox.Show(
 					 @"Your computer seems to be offline. You can not check-out the file, only decrypt the file",
 					 "Lanvotia", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
-					 DecryptAndSaveFile(TargetFullPath);
+					 DecryptAndSaveFile(FullPath);
 			}
 
 			else
@@ -489,10 +485,8 @@ namespace Lanvotia
 		
 		public static void CheckInEncryptedFile(string TargetFullPath, string Password)
 		{
-			string FullPath = TargetFullPath;
-
-			string Folder = System.IO.Path.GetDirectoryName(FullPath);
-			string Filename = System.IO.Path.GetFileName(FullPath);
+			string Folder = System.IO.Path.GetDirectoryName(TargetFullPath);
+			string Filename = System.IO.Path.GetFileName(TargetFullPath);
 
 			if(CheckFileCheckedOutByMe(Folder, Filename))
 			{
@@ -614,8 +608,7 @@ namespace Lanvotia
 			}
 			else
 			{
-				string Result = Param.Substring( Param.Length - NoCharLength, NoCharLength );
-				return Result;
+				return Param.Substring( Param.Length - NoCharLength, NoCharLength );
 			}
 		}
 
@@ -623,8 +616,6 @@ namespace Lanvotia
 		public static void DecryptAndSaveFile(string SourceFilePath)
 		{
 			string Password;
-			
-			string SourcePathFull = SourceFilePath;
 			
 			EnterPasswordForm epForm = new EnterPasswordForm();
 
@@ -641,8 +632,7 @@ namespace Lanvotia
 			}
 			finally
 			{
-				if(epForm != null)
-					((IDisposable)epForm).Dispose();
+				epForm.Dispose();
 			}
 			
             
@@ -654,9 +644,9 @@ namespace Lanvotia
 				return;
 			}
 	
-			string TargetFullPath = TargetPathFull + Path.DirectorySeparatorChar + GetDecryptedFileName(SourcePathFull);
+			string TargetFullPath = TargetPathFull + Path.DirectorySeparatorChar + GetDecryptedFileName(SourceFilePath);
 	
-			NotifyLib.DecryptFile(SourcePathFull, TargetFullPath, Password);
+			NotifyLib.DecryptFile(SourceFilePath, TargetFullPath, Password);
 		}
 		
 		public static string SelectFolderDialog(string DefaultFolder, string Title)
