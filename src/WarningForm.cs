@@ -47,12 +47,12 @@ namespace Lanvotia
             base.SuspendLayout();
             this.label1.Location = new Point(12, 12);
             this.label1.Name = "label1";
-            this.label1.Size = new Size(0x136, 0x36);
+            this.label1.Size = new Size(310, 54);
             this.label1.TabIndex = 0;
             this.label1.Text = "The file is checked-out by another user";
-            this.OKButton.Location = new Point(0x77, 0x4b);
+            this.OKButton.Location = new Point(119, 75);
             this.OKButton.Name = "OKButton";
-            this.OKButton.Size = new Size(0x4b, 0x17);
+            this.OKButton.Size = new Size(75, 23);
             this.OKButton.TabIndex = 1;
             this.OKButton.Text = "OK";
             this.OKButton.UseVisualStyleBackColor = true;
@@ -60,7 +60,7 @@ namespace Lanvotia
             base.AcceptButton = this.OKButton;
             base.AutoScaleDimensions = new SizeF(6f, 13f);
             base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new Size(0x14e, 0x6e);
+            base.ClientSize = new Size(334, 110);
             base.ControlBox = false;
             base.Controls.Add(this.OKButton);
             base.Controls.Add(this.label1);
