@@ -58,7 +58,7 @@ namespace Lanvotia
             this.label4 = new System.Windows.Forms.Label();
             this.DropboxFolderTextBox = new System.Windows.Forms.TextBox();
             this.WatchFolderTextBox = new System.Windows.Forms.TextBox();
-            this.FoldersTabPage = new System.Windows.Forms.TabPage();
+            this.SubscriptionTabPage = new System.Windows.Forms.TabPage();
             this.InterestedLinkLabel = new System.Windows.Forms.LinkLabel();
             this.SubStatusTextBox = new System.Windows.Forms.TextBox();
             this.label8 = new System.Windows.Forms.Label();
@@ -96,7 +96,7 @@ namespace Lanvotia
             this.TabControl.SuspendLayout();
             this.AccountTabPage.SuspendLayout();
             this.groupBox1.SuspendLayout();
-            this.FoldersTabPage.SuspendLayout();
+            this.SubscriptionTabPage.SuspendLayout();
             this.FoldersPage.SuspendLayout();
             this.EncryptionTab.SuspendLayout();
             this.groupBox3.SuspendLayout();
@@ -174,7 +174,7 @@ namespace Lanvotia
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.TabControl.Controls.Add(this.AccountTabPage);
-            this.TabControl.Controls.Add(this.FoldersTabPage);
+            this.TabControl.Controls.Add(this.SubscriptionTabPage);
             this.TabControl.Controls.Add(this.FoldersPage);
             this.TabControl.Controls.Add(this.EncryptionTab);
             this.TabControl.Controls.Add(this.EventLogTab);
@@ -377,23 +377,23 @@ namespace Lanvotia
             this.WatchFolderTextBox.TabIndex = 100;
             this.WatchFolderTextBox.TabStop = false;
             // 
-            // FoldersTabPage
+            // SubscriptionTabPage
             // 
-            this.FoldersTabPage.Controls.Add(this.InterestedLinkLabel);
-            this.FoldersTabPage.Controls.Add(this.SubStatusTextBox);
-            this.FoldersTabPage.Controls.Add(this.label8);
-            this.FoldersTabPage.Controls.Add(this.CheckSubStatusButton);
-            this.FoldersTabPage.Controls.Add(this.AttachButton);
-            this.FoldersTabPage.Controls.Add(this.label2);
-            this.FoldersTabPage.Controls.Add(this.ProfileIDTextBox);
-            this.FoldersTabPage.Controls.Add(this.SubscriptionCheckBox);
-            this.FoldersTabPage.Location = new System.Drawing.Point(4, 22);
-            this.FoldersTabPage.Name = "FoldersTabPage";
-            this.FoldersTabPage.Padding = new System.Windows.Forms.Padding(3);
-            this.FoldersTabPage.Size = new System.Drawing.Size(391, 271);
-            this.FoldersTabPage.TabIndex = 1;
-            this.FoldersTabPage.Text = "Subscription";
-            this.FoldersTabPage.UseVisualStyleBackColor = true;
+            this.SubscriptionTabPage.Controls.Add(this.InterestedLinkLabel);
+            this.SubscriptionTabPage.Controls.Add(this.SubStatusTextBox);
+            this.SubscriptionTabPage.Controls.Add(this.label8);
+            this.SubscriptionTabPage.Controls.Add(this.CheckSubStatusButton);
+            this.SubscriptionTabPage.Controls.Add(this.AttachButton);
+            this.SubscriptionTabPage.Controls.Add(this.label2);
+            this.SubscriptionTabPage.Controls.Add(this.ProfileIDTextBox);
+            this.SubscriptionTabPage.Controls.Add(this.SubscriptionCheckBox);
+            this.SubscriptionTabPage.Location = new System.Drawing.Point(4, 22);
+            this.SubscriptionTabPage.Name = "SubscriptionTabPage";
+            this.SubscriptionTabPage.Padding = new System.Windows.Forms.Padding(3);
+            this.SubscriptionTabPage.Size = new System.Drawing.Size(391, 271);
+            this.SubscriptionTabPage.TabIndex = 1;
+            this.SubscriptionTabPage.Text = "Subscription";
+            this.SubscriptionTabPage.UseVisualStyleBackColor = true;
             // 
             // InterestedLinkLabel
             // 
@@ -758,8 +758,8 @@ namespace Lanvotia
             this.AccountTabPage.PerformLayout();
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
-            this.FoldersTabPage.ResumeLayout(false);
-            this.FoldersTabPage.PerformLayout();
+            this.SubscriptionTabPage.ResumeLayout(false);
+            this.SubscriptionTabPage.PerformLayout();
             this.FoldersPage.ResumeLayout(false);
             this.FoldersPage.PerformLayout();
             this.EncryptionTab.ResumeLayout(false);
@@ -785,7 +785,7 @@ namespace Lanvotia
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.TabControl TabControl;
         private System.Windows.Forms.TabPage AccountTabPage;
-        private System.Windows.Forms.TabPage FoldersTabPage;
+        private System.Windows.Forms.TabPage SubscriptionTabPage;
         private System.Windows.Forms.Label YourNameLabel;
         private System.IO.FileSystemWatcher FileSystemWatcher;
         private System.Windows.Forms.TabPage EventLogTab;
