@@ -470,9 +470,9 @@ namespace Lanvotia
 				
 				if (CheckedOutByUser != "")
 				{
-					Lanvotia.WarningForm checkoutForm = new Lanvotia.WarningForm(Folder, Filename, CheckedOutByUser, CheckedOutComputer, true);
-					checkoutForm.TopMost = true;
-					checkoutForm.Visible = true;
+					Lanvotia.WarningForm warningForm = new Lanvotia.WarningForm(Folder, Filename, CheckedOutByUser, CheckedOutComputer, true);
+					warningForm.TopMost = true;
+					warningForm.Visible = true;
 				}
 				else
 				{
