@@ -449,22 +449,19 @@ namespace Lanvotia
                     lanvotiaRegKey.SetValue("Email", EmailTextBox.Text);
                     lanvotiaRegKey.SetValue("ProfileID", ProfileIDTextBox.Text);
                     lanvotiaRegKey.SetValue("InternetTimeOut", (InternetTimeOutTextBox.Text));
+
+                    if (!Directory.Exists(LanvoTiaFolderTextBox.Text + Path.DirectorySeparatorChar + "Temp"))
+                    {
+                        string personalfolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+                        NotifyLib.CreateLanvoTiaFolders(personalfolder);
+                        LanvoTiaFolderTextBox.Text = personalfolder + Path.DirectorySeparatorChar + "Lanvotia";
+                    }
                     lanvotiaRegKey.SetValue("LanvoTiaFolder", LanvoTiaFolderTextBox.Text);                    
 
                     NotifyLib.LanvotiaUser = LanvoTiaUserAccountTextBox.Text;
 
                     NotifyLib.LanvotiaTempFolder = LanvoTiaFolderTextBox.Text + Path.DirectorySeparatorChar + "Temp";
                     NotifyLib.LanvotiaBackupFolder = LanvoTiaFolderTextBox.Text + Path.DirectorySeparatorChar + "Backup";
-
-                    if (!Directory.Exists(NotifyLib.LanvotiaTempFolder))
-                    {
-                        string personalfolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-                        NotifyLib.CreateLanvoTiaFolders(personalfolder);
-                        LanvoTiaFolderTextBox.Text = personalfolder + Path.DirectorySeparatorChar + "Lanvotia";
-                        NotifyLib.LanvotiaTempFolder = LanvoTiaFolderTextBox.Text + Path.DirectorySeparatorChar + "Temp";
-                        NotifyLib.LanvotiaBackupFolder = LanvoTiaFolderTextBox.Text + Path.DirectorySeparatorChar + "Backup";
-                        lanvotiaRegKey.SetValue("LanvoTiaFolder", LanvoTiaFolderTextBox.Text);
-                    }
                     
                     if (DropboxFolderTextBox.Text != null)
                     {
